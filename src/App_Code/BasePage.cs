@@ -1,0 +1,28 @@
+using System.Web.UI;
+
+namespace WACommon.Web
+{
+    public class SignedInUser
+    {
+        public bool IsAuthenticated;
+        public int UserId;
+        public string DisplayName;
+    }
+
+    public class BasePage : Page
+    {
+        public SignedInUser CurrentUser
+        {
+            get
+            {
+                var user = new SignedInUser { IsAuthenticated = User.Identity.IsAuthenticated };
+                if (user.IsAuthenticated)
+                {
+                    user.UserId = int.Parse(User.Identity.Name);
+                    user.DisplayName = new QuasaLia.WADAL.Users.User().GetModel(user.UserId).NickName;
+                }
+                return user;
+            }
+        }
+    }
+}
