@@ -6,7 +6,14 @@ namespace WACommon.Web
     {
         public bool IsAuthenticated;
         public int UserId;
-        public string DisplayName;
+
+        public string DisplayName
+        {
+            get
+            {
+                return new QuasaLia.WADAL.Users.User().GetModel(UserId).NickName;
+            }
+        }
     }
 
     public class BasePage : Page
@@ -19,7 +26,6 @@ namespace WACommon.Web
                 if (user.IsAuthenticated)
                 {
                     user.UserId = int.Parse(User.Identity.Name);
-                    user.DisplayName = new QuasaLia.WADAL.Users.User().GetModel(user.UserId).NickName;
                 }
                 return user;
             }
