@@ -100,14 +100,14 @@ public partial class Project_Payforback : BasePage
         ProjectID = project.ProjectID;
         this.Title = project.ADContent;
         this.ADPhoto = project.ADPhoto; 
-        this.hylProjectName.Text = project.ProjectName;
+        this.hylProjectName.Text = Server.HtmlEncode(project.ProjectName);
         this.hylProjectName.NavigateUrl = "ProjectDetail.aspx?ProjectID=" + project.ProjectID;
         this.hylProject.NavigateUrl = "ProjectDetail.aspx?ProjectID=" + project.ProjectID;
         this.imgProject.ImageUrl = "ProjectPics/" + project.CreationCode + project.CategoryID + project.UserID + "105X80.jpg";
-        string nickname = userDAL.GetModel(project.UserID).NickName;
+        string nickname = Server.HtmlEncode(userDAL.GetModel(project.UserID).NickName);
         this.lblProjectOwner2.Text = nickname;
         this.lblAmount.Text = "￥"+projectBack.Amount.ToString();
-        this.hylProjectNameTitle.Text = project.ProjectName;
+        this.hylProjectNameTitle.Text = Server.HtmlEncode(project.ProjectName);
         this.hylProjectNameTitle.NavigateUrl = "../Project/ProjectDetail.aspx?ProjectID=" + project.ProjectID;
         this.lblDueDate.Text = project.DueDate.Value.ToString();
         QuasaLia.WAModel.Projects.ProjectReward reward = rewardDAL.GetModel(projectBack.RewardID.Value);
